@@ -1,0 +1,76 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class valikko : MonoBehaviour
+{
+	public Transform nis;
+
+	public Transform sup;
+
+	public Transform lx;
+
+	public int carcount;
+
+	public int rspeed = 6;
+
+	public valikko()
+	{
+		carcount = 1;
+		rspeed = 6;
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		if (carcount == 0)
+		{
+			carcount = 3;
+		}
+
+		if (carcount == 4)
+		{
+			carcount = 1;
+		}
+
+		if (carcount == 1)
+		{
+			transform.position = Vector3.Lerp(transform.position, new Vector3(-59f, 14f, 799f), 0.1f);
+			Quaternion quaternion = Quaternion.LookRotation(nis.position - transform.position);
+			transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * rspeed);
+		}
+
+		if (carcount == 2)
+		{
+			transform.position = Vector3.Lerp(transform.position, new Vector3(214f, 62f, 771f), 0.1f);
+			Quaternion quaternion2 = Quaternion.LookRotation(sup.position - transform.position);
+			transform.rotation = Quaternion.Slerp(transform.rotation, quaternion2, Time.deltaTime * rspeed);
+		}
+
+		if (carcount == 3)
+		{
+			transform.position = Vector3.Lerp(transform.position, new Vector3(214f, 62f, 771f), 0.1f);
+			Quaternion quaternion3 = Quaternion.LookRotation(lx.position - transform.position);
+			transform.rotation = Quaternion.Slerp(transform.rotation, quaternion3, Time.deltaTime * rspeed);
+		}
+	}
+
+	public virtual void nousee()
+	{
+		carcount++;
+	}
+
+	public virtual void laskee()
+	{
+		carcount--;
+	}
+
+	public virtual void entereditor()
+	{
+		lataus.ladattava = "240sxs13";
+		Application.LoadLevel("lataus");
+	}
+}
