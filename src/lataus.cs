@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class lataus : MonoBehaviour
+{
+	public static string ladattava;
+
+	public lataus()
+	{
+	}
+
+	public virtual void Start()
+	{
+		Application.LoadLevel(ladattava);
+	}
+}
