@@ -120,7 +120,7 @@ public class JobTests
 	[Fact]
 	public void SpoilerShowsTheChosenWingAndItsName()
 	{
-		osamanager m = Editor("spoillaskee");
+		osamanager m = Editor("spoilnousee", "spoillaskee", "spoillaskee");
 		Assert.Equal(("saber", true), (m.siivennimi.text, m.s12.activeSelf));
 		host.Step("spoilnousee");
 		host.Step("spoilnousee");
@@ -179,26 +179,28 @@ public class JobTests
 	}
 
 	[Fact]
-	public void EveryCycleWrapsFromFirstToLastAndBack()
+	public void EveryCycleWrapsFromLastToFirstAndBack()
 	{
-		string[][] parts =
+		(string part, string label, string first, string last, int choices)[] parts =
 		{
-			new[] { "hood", "pellinnimi", "stock", "GT" },
-			new[] { "ren", "renkaannimi", "stock", "GT" },
-			new[] { "jarru", "jarrunnnimi", "stock", "GT" },
-			new[] { "bodykit", "kitinnimi", "stock", "GT" },
-			new[] { "spoil", "siivennimi", "stock", "saber" },
-			new[] { "ikkuna", "lasinnimi", "stock", "dark III" },
-			new[] { "tail", "perannimi", "stock", "candy" },
-			new[] { "kilpi", "reknimi", "standard", "red" },
-			new[] { "putki", "putkennimi", "stock", "dual" },
+			("hood", "pellinnimi", "stock", "GT", 4),
+			("ren", "renkaannimi", "stock", "GT", 2),
+			("jarru", "jarrunnnimi", "stock", "GT", 2),
+			("bodykit", "kitinnimi", "stock", "GT", 2),
+			("spoil", "siivennimi", "stock", "saber", 16),
+			("ikkuna", "lasinnimi", "stock", "dark III", 4),
+			("tail", "perannimi", "stock", "candy", 4),
+			("kilpi", "reknimi", "standard", "red", 4),
+			("putki", "putkennimi", "stock", "dual", 4),
 		};
-		foreach (string[] part in parts)
+		foreach ((string part, string label, string first, string last, int choices) in parts)
 		{
-			osamanager m = Editor(part[0] + "laskee");
-			Assert.Equal(part[3], Field<Text>(m, part[1]).text);
-			host.Step(part[0] + "nousee");
-			Assert.Equal(part[2], Field<Text>(m, part[1]).text);
+			osamanager m = Editor(Enumerable.Repeat(part + "nousee", choices - 1).ToArray());
+			Assert.Equal(last, Field<Text>(m, label).text);
+			host.Step(part + "nousee");
+			Assert.Equal(first, Field<Text>(m, label).text);
+			host.Step(part + "laskee");
+			Assert.Equal(last, Field<Text>(m, label).text);
 		}
 	}
 
