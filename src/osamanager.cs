@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -712,8 +711,7 @@ public class osamanager : MonoBehaviour
 
 	public virtual void Update()
 	{
-		string text = fielddi.text;
-		kilpi.text = RuntimeServices.op_Addition(text, string.Empty);
+		kilpi.text = fielddi.text + string.Empty;
 	}
 
 	public virtual void asennalasi()
