@@ -703,9 +703,8 @@ public class osamanager : MonoBehaviour
 
 	public virtual void jouset()
 	{
-		float y = korkeus.value;
 		Vector3 position = nissan.transform.position;
-		position.y = y;
+		position.y = korkeus.value;
 		nissan.transform.position = position;
 	}
 

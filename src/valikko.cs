@@ -39,22 +39,19 @@ public class valikko : MonoBehaviour
 		if (carcount == 1)
 		{
 			transform.position = Vector3.Lerp(transform.position, new Vector3(-59f, 14f, 799f), 0.1f);
-			Quaternion quaternion = Quaternion.LookRotation(nis.position - transform.position);
-			transform.rotation = Quaternion.Slerp(transform.rotation, quaternion, Time.deltaTime * rspeed);
+			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(nis.position - transform.position), Time.deltaTime * rspeed);
 		}
 
 		if (carcount == 2)
 		{
 			transform.position = Vector3.Lerp(transform.position, new Vector3(214f, 62f, 771f), 0.1f);
-			Quaternion quaternion2 = Quaternion.LookRotation(sup.position - transform.position);
-			transform.rotation = Quaternion.Slerp(transform.rotation, quaternion2, Time.deltaTime * rspeed);
+			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(sup.position - transform.position), Time.deltaTime * rspeed);
 		}
 
 		if (carcount == 3)
 		{
 			transform.position = Vector3.Lerp(transform.position, new Vector3(214f, 62f, 771f), 0.1f);
-			Quaternion quaternion3 = Quaternion.LookRotation(lx.position - transform.position);
-			transform.rotation = Quaternion.Slerp(transform.rotation, quaternion3, Time.deltaTime * rspeed);
+			transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(lx.position - transform.position), Time.deltaTime * rspeed);
 		}
 	}
 
