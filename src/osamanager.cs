@@ -319,9 +319,9 @@ public class osamanager : MonoBehaviour
 	{
 		if (kitcount == 2)
 		{
-			Vector3 position = reng1.transform.position;
-			position.z = -124.0159f;
-			reng1.transform.position = position;
+			Vector3 position1 = reng1.transform.position;
+			position1.z = -124.0159f;
+			reng1.transform.position = position1;
 			Vector3 position2 = reng2.transform.position;
 			position2.z = -124.0159f;
 			reng2.transform.position = position2;
@@ -338,18 +338,18 @@ public class osamanager : MonoBehaviour
 
 		if (kitcount == 1)
 		{
-			Vector3 position5 = reng1.transform.position;
-			position5.z = -120.0159f;
-			reng1.transform.position = position5;
-			Vector3 position6 = reng2.transform.position;
-			position6.z = -120.0159f;
-			reng2.transform.position = position6;
-			Vector3 position7 = reng3.transform.position;
-			position7.z = 18.98451f;
-			reng3.transform.position = position7;
-			Vector3 position8 = reng4.transform.position;
-			position8.z = 18.98451f;
-			reng4.transform.position = position8;
+			Vector3 position1 = reng1.transform.position;
+			position1.z = -120.0159f;
+			reng1.transform.position = position1;
+			Vector3 position2 = reng2.transform.position;
+			position2.z = -120.0159f;
+			reng2.transform.position = position2;
+			Vector3 position3 = reng3.transform.position;
+			position3.z = 18.98451f;
+			reng3.transform.position = position3;
+			Vector3 position4 = reng4.transform.position;
+			position4.z = 18.98451f;
+			reng4.transform.position = position4;
 			stockkit.SetActive(true);
 			kit2.SetActive(false);
 			kitinnimi.text = "stock";
