@@ -89,19 +89,19 @@ public class osamanager : MonoBehaviour
 
 	public Material ikkuna;
 
-	public int ikkunacount = 1;
+	public int ikkunacount;
 
 	public Text lasinnimi;
 
 	public Material tail;
 
-	public int tailcount = 1;
+	public int tailcount;
 
 	public Text perannimi;
 
 	public Text renkaannimi;
 
-	public int vannecount = 1;
+	public int vannecount;
 
 	public GameObject perusren;
 
@@ -109,7 +109,7 @@ public class osamanager : MonoBehaviour
 
 	public Text jarrunnnimi;
 
-	public int jarrucount = 1;
+	public int jarrucount;
 
 	public GameObject perusjarru;
 
@@ -117,7 +117,7 @@ public class osamanager : MonoBehaviour
 
 	public Material rekkari;
 
-	public int kilpicount = 1;
+	public int kilpicount;
 
 	public Text reknimi;
 

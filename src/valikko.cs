@@ -12,7 +12,7 @@ public class valikko : MonoBehaviour
 
 	public int carcount;
 
-	public int rspeed = 6;
+	public int rspeed;
 
 	public valikko()
 	{
