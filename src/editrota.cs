@@ -16,10 +16,6 @@ public class editrota : MonoBehaviour
 
 	private float yAngTemp;
 
-	public editrota()
-	{
-	}
-
 	public virtual void Start()
 	{
 		xAngle = 0;

@@ -6,10 +6,6 @@ public class lataus : MonoBehaviour
 {
 	public static string ladattava;
 
-	public lataus()
-	{
-	}
-
 	public virtual void Start()
 	{
 		Application.LoadLevel(ladattava);
